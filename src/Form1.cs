@@ -792,8 +792,8 @@ namespace броуновское_движение
 			//Это обозначение определяет прямую,по которой перемещается молекула от
 			//начального положения до положения в конце движения
 			TextBox4.Text = Conversions.ToString(l);
-			TextBox5.Text = Conversions.ToString(System.Math.Sqrt(System.Math.Pow(x[1] - x[imax], 2) + System.Math.Pow(y[1] - y[imax], 2)));
-			PictureBox1.CreateGraphics().DrawLine(p1, x[1], y[1], x[imax], y[imax]);
+			TextBox5.Text = Conversions.ToString(System.Math.Sqrt(System.Math.Pow(x[1] - x[imax + 1], 2) + System.Math.Pow(y[1] - y[imax + 1], 2)));
+			PictureBox1.CreateGraphics().DrawLine(p1, x[1], y[1], x[imax + 1], y[imax + 1]);
 		}
 
 		private void Timer1_Tick(System.Object sender, System.EventArgs e)

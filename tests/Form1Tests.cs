@@ -90,5 +90,19 @@ namespace броуновское_движение
 				form.Button2.PerformClick();
 			}
 		}
+
+		[Xunit.Fact]
+		public void OneStepWalkDisplacementEqualsPath()
+		{
+			using (Form1 form = ShownForm())
+			{
+				form.TextBox6.Text = "1";
+				form.TextBox1.Text = "100";
+				form.Button3.PerformClick();
+				double path = double.Parse(form.TextBox4.Text);
+				Xunit.Assert.True(path > 0);
+				Xunit.Assert.Equal(path, double.Parse(form.TextBox5.Text), 0.001);
+			}
+		}
 	}
 }
