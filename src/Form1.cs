@@ -546,7 +546,18 @@ namespace броуновское_движение
 			[System.Diagnostics.DebuggerNonUserCode()]
 			set
 			{
+				System.EventHandler value_Click = new System.EventHandler(Button6_Click);
+				if (_Button4 != null)
+				{
+					_Button4.Click -= value_Click;
+				}
+
 				_Button4 = value;
+				if (_Button4 != null)
+				{
+					_Button4.Click += value_Click;
+				}
+
 			}
 		}
 		internal virtual System.Windows.Forms.Timer Timer1

@@ -29,6 +29,16 @@ namespace броуновское_движение
 			return both;
 		}
 
+		private static void Pump(int milliseconds)
+		{
+			System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < milliseconds)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				System.Threading.Thread.Sleep(5);
+			}
+		}
+
 		[Xunit.Fact]
 		public void StartOpensForm1()
 		{
@@ -102,6 +112,24 @@ namespace броуновское_движение
 				double path = double.Parse(form.TextBox4.Text);
 				Xunit.Assert.True(path > 0);
 				Xunit.Assert.Equal(path, double.Parse(form.TextBox5.Text), 0.001);
+			}
+		}
+
+		[Xunit.Fact]
+		public void AnimationMovesUntilTimerIsSwitchedOff()
+		{
+			using (Form1 form = ShownForm())
+			{
+				form.Button1.PerformClick();
+				int[] start = Positions(form);
+				form.Button4.PerformClick();
+				Xunit.Assert.True(form.Timer1.Enabled);
+				Pump(300);
+				form.Button5.PerformClick();
+				int[] stopped = Positions(form);
+				Xunit.Assert.NotEqual(start, stopped);
+				Pump(300);
+				Xunit.Assert.Equal(stopped, Positions(form));
 			}
 		}
 	}
