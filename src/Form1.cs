@@ -676,6 +676,7 @@ namespace броуновское_движение
 				//Это обозначение позволяет сделать X и Y массивами целочисленных чисел,в которых содержится информация о положении частиц
 				x = new int[100000 + 1];
 				y = new int[100000 + 1];
+				radius = new float[100000 + 1];
 				p1 = new System.Drawing.Pen(System.Drawing.Color.Brown, 2);
 				InitializeComponent();
 			}
@@ -684,6 +685,7 @@ namespace броуновское_движение
 		private int kol;
 		private int[] x;
 		private int[] y;
+		private float[] radius;
 		private int i;
 		private System.Drawing.Pen p1;
 		private int h;
@@ -691,8 +693,9 @@ namespace броуновское_движение
 		private int imax;
 		private void Button1_Click(System.Object sender, System.EventArgs e)
 		{
+			System.Drawing.Graphics graphics = PictureBox1.CreateGraphics();
 			//Это обеспечивает смену цвета на белый
-			PictureBox1.CreateGraphics().Clear(System.Drawing.Color.White);
+			graphics.Clear(System.Drawing.Color.White);
 			//Это определяет начальное положение поршня
 			h = checked((int) System.Math.Round(0.5 * PictureBox1.Height));
 			//Это обозначение определяет R как размер молекулы
@@ -710,29 +713,32 @@ namespace броуновское_движение
 					y[i] = checked((int) System.Math.Round(h + VBMath.Rnd() * h));
 					//Это обозначение устанавливает случайное значение R в интервале от 0 до R1
 					R = Conversion.Int(r1 * VBMath.Rnd());
+					radius[i] = R;
 					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
 					// R,которые определяют цвет молекулы
 					if (R < r1 / 2)
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
 					}
 					else
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 					}
 				}
 			}
+			graphics.Dispose();
 		}
 		
 		private void Button2_Click(System.Object sender, System.EventArgs e)
 		{
+			System.Drawing.Graphics graphics = PictureBox1.CreateGraphics();
 			r1 = (float) Conversion.Val(TextBox3.Text);
 			//Перерисовываем окно как в п.1
-			PictureBox1.CreateGraphics().Clear(System.Drawing.Color.White);
+			graphics.Clear(System.Drawing.Color.White);
 			//Если в программу введены новая скорость V или масса M,то они принимают новое значение
 			V = (float) Conversion.Val(TextBox1.Text);
 			M = (float) Conversion.Val(TextBox2.Text);
-			PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
+			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
 			{
 				var forEndVar1 = kol;
@@ -741,6 +747,8 @@ namespace броуновское_движение
 					//Угол альфа, определяющий направление траектории, рассчитывается для
 					// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
 					alf = VBMath.Rnd() * 360;
+					//Данные о размерах r1 молекул
+					R = radius[i];
 					// Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
 					if (R < 1.2E-20)
 					{
@@ -750,25 +758,25 @@ namespace броуновское_движение
 					//Эти выражения опредеяют радиус-векторы каждой частицы
 					x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
 					y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
-					//Данные о размерах r1 молекул
-					R = Conversion.Int(VBMath.Rnd() * r1 + 1);
 					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
 					// R,которые определяют цвет молекулы
 					if (R < r1 / 2)
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
 					}
 					else
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 					}
 				}
 			}
+			graphics.Dispose();
 		}
 		
 		private void Button3_Click(System.Object sender, System.EventArgs e)
 		{
-			PictureBox1.CreateGraphics().Clear(System.Drawing.Color.White);
+			System.Drawing.Graphics graphics = PictureBox1.CreateGraphics();
+			graphics.Clear(System.Drawing.Color.White);
 			//Если в программу введена новая скорость V ,то она принимает новое значение
 			V = (float) Conversion.Val(TextBox1.Text);
 			//Это обозначение определяет начальное положение молекулы
@@ -797,25 +805,27 @@ namespace броуновское_движение
 					//Это обозначение определяет полную длину пути
 					l = (float) (l + System.Math.Sqrt(System.Math.Pow(x[i] - x[i + 1], 2) + System.Math.Pow(y[i] - y[i + 1], 2)));
 					//Это обозначение определяет прямую,по которой перемещается молекула
-					PictureBox1.CreateGraphics().DrawLine(System.Drawing.Pens.Black, x[i], y[i], x[i + 1], y[i + 1]);
+					graphics.DrawLine(System.Drawing.Pens.Black, x[i], y[i], x[i + 1], y[i + 1]);
 				}
 			}
 			//Это обозначение определяет прямую,по которой перемещается молекула от
 			//начального положения до положения в конце движения
 			TextBox4.Text = Conversions.ToString(l);
 			TextBox5.Text = Conversions.ToString(System.Math.Sqrt(System.Math.Pow(x[1] - x[imax + 1], 2) + System.Math.Pow(y[1] - y[imax + 1], 2)));
-			PictureBox1.CreateGraphics().DrawLine(p1, x[1], y[1], x[imax + 1], y[imax + 1]);
+			graphics.DrawLine(p1, x[1], y[1], x[imax + 1], y[imax + 1]);
+			graphics.Dispose();
 		}
 
 		private void Timer1_Tick(System.Object sender, System.EventArgs e)
 		{
+			System.Drawing.Graphics graphics = PictureBox1.CreateGraphics();
 			r1 = (float) Conversion.Val(TextBox3.Text);
 			//Перерисовываем окно как в п.1
-			PictureBox1.CreateGraphics().Clear(System.Drawing.Color.White);
+			graphics.Clear(System.Drawing.Color.White);
 			//Если в программу введены новая скорость V или масса M,то они принимают новое значение
 			V = (float) Conversion.Val(TextBox1.Text);
 			M = (float) Conversion.Val(TextBox2.Text);
-			PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
+			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
 			{
 				var forEndVar3 = kol;
@@ -824,6 +834,8 @@ namespace броуновское_движение
 					//Угол альфа, определяющий направление траектории, рассчитывается для
 					// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
 					alf = VBMath.Rnd() * 360;
+					//Это обозначение определяет размер молекул
+					R = radius[i];
 					//Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
 					if (R < 1.2E-20)
 					{
@@ -833,20 +845,19 @@ namespace броуновское_движение
 					//Эти выражения опредеяют радиус-векторы каждой частицы
 					x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
 					y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
-					//Это обозначение определяет размер молекул
-					R = Conversion.Int(VBMath.Rnd() * r1 + 1);
 					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
 					// R,которые определяют цвет молекул
 					if (R < r1 / 2)
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
 					}
 					else
 					{
-						PictureBox1.CreateGraphics().DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 					}
 				}
 			}
+			graphics.Dispose();
 		}
 
 		private void Button6_Click(System.Object sender, System.EventArgs e)
