@@ -132,5 +132,23 @@ namespace броуновское_движение
 				Xunit.Assert.Equal(stopped, Positions(form));
 			}
 		}
+
+		[Xunit.Fact]
+		public void DrawingTenThousandParticlesReleasesItsGraphics()
+		{
+			using (Form1 form = new Form1())
+			{
+				form.Show();
+				System.Diagnostics.Process process = System.Diagnostics.Process.GetCurrentProcess();
+				process.Refresh();
+				long before = process.WorkingSet64;
+				form.Button1.PerformClick();
+				form.Button6.PerformClick();
+				Pump(500);
+				form.Button5.PerformClick();
+				process.Refresh();
+				Xunit.Assert.InRange(process.WorkingSet64 - before, long.MinValue, 40L * 1024 * 1024);
+			}
+		}
 	}
 }
