@@ -26,7 +26,6 @@ namespace броуновское_движение
 		
 		//Required by the Windows Form Designer
 		private System.ComponentModel.IContainer components;
-		private static System.Collections.ArrayList __ENCList = new System.Collections.ArrayList();
 		
 		//NOTE: The following procedure is required by the Windows Form Designer
 		//It can be modified using the Windows Form Designer.  
@@ -666,20 +665,12 @@ namespace броуновское_движение
 		
 		public Form1()
 		{
-			ArrayList __ENCAddToList = __ENCList;
-			checked
-			{
-				lock (__ENCAddToList)
-				{
-					__ENCList.Add(new System.WeakReference(this));
-				}
-				//Это обозначение позволяет сделать X и Y массивами целочисленных чисел,в которых содержится информация о положении частиц
-				x = new int[100000 + 1];
-				y = new int[100000 + 1];
-				radius = new float[100000 + 1];
-				p1 = new System.Drawing.Pen(System.Drawing.Color.Brown, 2);
-				InitializeComponent();
-			}
+			//Это обозначение позволяет сделать X и Y массивами целочисленных чисел,в которых содержится информация о положении частиц
+			x = new int[100000 + 1];
+			y = new int[100000 + 1];
+			radius = new float[100000 + 1];
+			p1 = new System.Drawing.Pen(System.Drawing.Color.Brown, 2);
+			InitializeComponent();
 		}
 		private int iprzn;
 		private int kol;
