@@ -694,27 +694,24 @@ namespace броуновское_движение
 			kol = checked((int) System.Math.Round(Conversion.Val(TextBox7.Text)));
 			//Создаем данные по молекулам: их положение и форма
 			//В этом цикле параметры x,y и R для каждой молекулы распределяются случайным распределением
+			for (i = 1; i <= kol; i = checked(i + 1))
 			{
-				var forEndVar = kol;
-				for (i = 1; i <= forEndVar; i = checked(i + 1))
+				//Это обозначение устанавливает случайное значение x в интервале от 0 до ширины окна рисунка
+				x[i] = checked((int) System.Math.Round(VBMath.Rnd() * PictureBox1.Width));
+				//Это обозначение устанавливает случайное значение y в интервале от H до H+H
+				y[i] = checked((int) System.Math.Round(h + VBMath.Rnd() * h));
+				//Это обозначение устанавливает случайное значение R в интервале от 0 до R1
+				R = Conversion.Int(r1 * VBMath.Rnd());
+				radius[i] = R;
+				//В этом операторе выполняется перерисовка молекул в зависимости от размеров
+				// R,которые определяют цвет молекулы
+				if (R < r1 / 2)
 				{
-					//Это обозначение устанавливает случайное значение x в интервале от 0 до ширины окна рисунка
-					x[i] = checked((int) System.Math.Round(VBMath.Rnd() * PictureBox1.Width));
-					//Это обозначение устанавливает случайное значение y в интервале от H до H+H
-					y[i] = checked((int) System.Math.Round(h + VBMath.Rnd() * h));
-					//Это обозначение устанавливает случайное значение R в интервале от 0 до R1
-					R = Conversion.Int(r1 * VBMath.Rnd());
-					radius[i] = R;
-					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
-					// R,которые определяют цвет молекулы
-					if (R < r1 / 2)
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
-					}
-					else
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
-					}
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+				}
+				else
+				{
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 				}
 			}
 			graphics.Dispose();
@@ -731,34 +728,31 @@ namespace броуновское_движение
 			M = (float) Conversion.Val(TextBox2.Text);
 			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
+			for (i = 1; i <= kol; i = checked(i + 1))
 			{
-				var forEndVar1 = kol;
-				for (i = 1; i <= forEndVar1; i = checked(i + 1))
+				//Угол альфа, определяющий направление траектории, рассчитывается для
+				// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
+				alf = VBMath.Rnd() * 360;
+				//Данные о размерах r1 молекул
+				R = radius[i];
+				// Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
+				if (R < 1.2E-20)
 				{
-					//Угол альфа, определяющий направление траектории, рассчитывается для
-					// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
-					alf = VBMath.Rnd() * 360;
-					//Данные о размерах r1 молекул
-					R = radius[i];
-					// Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
-					if (R < 1.2E-20)
-					{
-						R = 1;
-					}
-					lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
-					//Эти выражения опредеяют радиус-векторы каждой частицы
-					x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
-					y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
-					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
-					// R,которые определяют цвет молекулы
-					if (R < r1 / 2)
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
-					}
-					else
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
-					}
+					R = 1;
+				}
+				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
+				//Эти выражения опредеяют радиус-векторы каждой частицы
+				x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
+				y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
+				//В этом операторе выполняется перерисовка молекул в зависимости от размеров
+				// R,которые определяют цвет молекулы
+				if (R < r1 / 2)
+				{
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+				}
+				else
+				{
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 				}
 			}
 			graphics.Dispose();
@@ -780,24 +774,21 @@ namespace броуновское_движение
 			l = 0;
 			s = 0;
 			//Это цикл расчета нового положения молекулы при переходе к следующему шагу
+			for (i = 1; i <= imax; i = checked(i + 1))
 			{
-				var forEndVar2 = imax;
-				for (i = 1; i <= forEndVar2; i = checked(i + 1))
-				{
-					//Угол альфа, определяющий направление траектории, рассчитывается для
-					// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
-					alf = VBMath.Rnd() * 360;
-					//Здесь скорость lv определяется каждой молекулы случайным образом в диапазоне от
-					// 0 до V
-					lv = VBMath.Rnd() * V;
-					//Эти выражения опредеяют радиус-векторы каждой молекулы
-					x[i + 1] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
-					y[i + 1] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
-					//Это обозначение определяет полную длину пути
-					l = (float) (l + System.Math.Sqrt(System.Math.Pow(x[i] - x[i + 1], 2) + System.Math.Pow(y[i] - y[i + 1], 2)));
-					//Это обозначение определяет прямую,по которой перемещается молекула
-					graphics.DrawLine(System.Drawing.Pens.Black, x[i], y[i], x[i + 1], y[i + 1]);
-				}
+				//Угол альфа, определяющий направление траектории, рассчитывается для
+				// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
+				alf = VBMath.Rnd() * 360;
+				//Здесь скорость lv определяется каждой молекулы случайным образом в диапазоне от
+				// 0 до V
+				lv = VBMath.Rnd() * V;
+				//Эти выражения опредеяют радиус-векторы каждой молекулы
+				x[i + 1] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
+				y[i + 1] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
+				//Это обозначение определяет полную длину пути
+				l = (float) (l + System.Math.Sqrt(System.Math.Pow(x[i] - x[i + 1], 2) + System.Math.Pow(y[i] - y[i + 1], 2)));
+				//Это обозначение определяет прямую,по которой перемещается молекула
+				graphics.DrawLine(System.Drawing.Pens.Black, x[i], y[i], x[i + 1], y[i + 1]);
 			}
 			//Это обозначение определяет прямую,по которой перемещается молекула от
 			//начального положения до положения в конце движения
@@ -818,34 +809,31 @@ namespace броуновское_движение
 			M = (float) Conversion.Val(TextBox2.Text);
 			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
+			for (i = 1; i <= kol; i = checked(i + 1))
 			{
-				var forEndVar3 = kol;
-				for (i = 1; i <= forEndVar3; i = checked(i + 1))
+				//Угол альфа, определяющий направление траектории, рассчитывается для
+				// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
+				alf = VBMath.Rnd() * 360;
+				//Это обозначение определяет размер молекул
+				R = radius[i];
+				//Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
+				if (R < 1.2E-20)
 				{
-					//Угол альфа, определяющий направление траектории, рассчитывается для
-					// каждой молекулы случайным образом в промежутке от 0 до 360 градусов
-					alf = VBMath.Rnd() * 360;
-					//Это обозначение определяет размер молекул
-					R = radius[i];
-					//Здесь скорость lv определяется в зависимости от R каждой молекулы случайным образом
-					if (R < 1.2E-20)
-					{
-						R = 1;
-					}
-					lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
-					//Эти выражения опредеяют радиус-векторы каждой частицы
-					x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
-					y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
-					//В этом операторе выполняется перерисовка молекул в зависимости от размеров
-					// R,которые определяют цвет молекул
-					if (R < r1 / 2)
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
-					}
-					else
-					{
-						graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
-					}
+					R = 1;
+				}
+				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
+				//Эти выражения опредеяют радиус-векторы каждой частицы
+				x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
+				y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
+				//В этом операторе выполняется перерисовка молекул в зависимости от размеров
+				// R,которые определяют цвет молекул
+				if (R < r1 / 2)
+				{
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+				}
+				else
+				{
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
 				}
 			}
 			graphics.Dispose();
