@@ -707,11 +707,11 @@ namespace броуновское_движение
 				// R,которые определяют цвет молекулы
 				if (R < r1 / 2)
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, x[i], y[i], R, R);
 				}
 				else
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, x[i], y[i], R, R);
 				}
 			}
 			graphics.Dispose();
@@ -726,7 +726,7 @@ namespace броуновское_движение
 			//Если в программу введены новая скорость V или масса M,то они принимают новое значение
 			V = (float) Conversion.Val(TextBox1.Text);
 			M = (float) Conversion.Val(TextBox2.Text);
-			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
+			graphics.DrawEllipse(System.Drawing.Pens.White, x[1], y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
 			for (i = 1; i <= kol; i = checked(i + 1))
 			{
@@ -740,7 +740,7 @@ namespace броуновское_движение
 				{
 					R = 1;
 				}
-				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
+				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt(M * R));
 				//Эти выражения опредеяют радиус-векторы каждой частицы
 				x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
 				y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
@@ -748,11 +748,11 @@ namespace броуновское_движение
 				// R,которые определяют цвет молекулы
 				if (R < r1 / 2)
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, x[i], y[i], R, R);
 				}
 				else
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, x[i], y[i], R, R);
 				}
 			}
 			graphics.Dispose();
@@ -807,7 +807,7 @@ namespace броуновское_движение
 			//Если в программу введены новая скорость V или масса M,то они принимают новое значение
 			V = (float) Conversion.Val(TextBox1.Text);
 			M = (float) Conversion.Val(TextBox2.Text);
-			graphics.DrawEllipse(System.Drawing.Pens.White, (float) x[1], (float) y[1], R, R);
+			graphics.DrawEllipse(System.Drawing.Pens.White, x[1], y[1], R, R);
 			//Считаем шаг по времени,который не зависит от номера молекулы
 			for (i = 1; i <= kol; i = checked(i + 1))
 			{
@@ -821,7 +821,7 @@ namespace броуновское_движение
 				{
 					R = 1;
 				}
-				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt((double) (M * R)));
+				lv = (float) (VBMath.Rnd() * V / System.Math.Sqrt(M * R));
 				//Эти выражения опредеяют радиус-векторы каждой частицы
 				x[i] = checked((int) System.Math.Round(x[i] + Conversion.Int(lv * System.Math.Cos(alf * 3.14 / 180))));
 				y[i] = checked((int) System.Math.Round(y[i] + Conversion.Int(lv * System.Math.Sin(alf * 3.14 / 180))));
@@ -829,11 +829,11 @@ namespace броуновское_движение
 				// R,которые определяют цвет молекул
 				if (R < r1 / 2)
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Brown, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Brown, x[i], y[i], R, R);
 				}
 				else
 				{
-					graphics.DrawEllipse(System.Drawing.Pens.Blue, (float) x[i], (float) y[i], R, R);
+					graphics.DrawEllipse(System.Drawing.Pens.Blue, x[i], y[i], R, R);
 				}
 			}
 			graphics.Dispose();
