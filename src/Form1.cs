@@ -61,27 +61,27 @@ namespace броуновское_движение
 			//
 			//Button1
 			//
-			this.Button1.Location = (System.Drawing.Point) new System.Drawing.Point(12, 12);
+			this.Button1.Location = new System.Drawing.Point(12, 12);
 			this.Button1.Name = "Button1";
-			this.Button1.Size = (System.Drawing.Size) new System.Drawing.Size(204, 23);
+			this.Button1.Size = new System.Drawing.Size(204, 23);
 			this.Button1.TabIndex = 0;
 			this.Button1.Text = "Начальное распределение";
 			this.Button1.UseVisualStyleBackColor = true;
 			//
 			//Button2
 			//
-			this.Button2.Location = (System.Drawing.Point) new System.Drawing.Point(12, 64);
+			this.Button2.Location = new System.Drawing.Point(12, 64);
 			this.Button2.Name = "Button2";
-			this.Button2.Size = (System.Drawing.Size) new System.Drawing.Size(204, 27);
+			this.Button2.Size = new System.Drawing.Size(204, 27);
 			this.Button2.TabIndex = 1;
 			this.Button2.Text = "Движение с шагом dt";
 			this.Button2.UseVisualStyleBackColor = true;
 			//
 			//Button3
 			//
-			this.Button3.Location = (System.Drawing.Point) new System.Drawing.Point(12, 249);
+			this.Button3.Location = new System.Drawing.Point(12, 249);
 			this.Button3.Name = "Button3";
-			this.Button3.Size = (System.Drawing.Size) new System.Drawing.Size(204, 40);
+			this.Button3.Size = new System.Drawing.Size(204, 40);
 			this.Button3.TabIndex = 2;
 			this.Button3.Text = "Перемещение и полный путь";
 			this.Button3.UseVisualStyleBackColor = true;
@@ -90,117 +90,117 @@ namespace броуновское_движение
 			//
 			this.PictureBox1.BackColor = System.Drawing.SystemColors.ButtonHighlight;
 			this.PictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.PictureBox1.Location = (System.Drawing.Point) new System.Drawing.Point(222, 6);
+			this.PictureBox1.Location = new System.Drawing.Point(222, 6);
 			this.PictureBox1.Name = "PictureBox1";
-			this.PictureBox1.Size = (System.Drawing.Size) new System.Drawing.Size(798, 604);
+			this.PictureBox1.Size = new System.Drawing.Size(798, 604);
 			this.PictureBox1.TabIndex = 3;
 			this.PictureBox1.TabStop = false;
 			//
 			//TextBox1
 			//
-			this.TextBox1.Location = (System.Drawing.Point) new System.Drawing.Point(116, 400);
+			this.TextBox1.Location = new System.Drawing.Point(116, 400);
 			this.TextBox1.Name = "TextBox1";
-			this.TextBox1.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox1.Size = new System.Drawing.Size(100, 20);
 			this.TextBox1.TabIndex = 4;
 			this.TextBox1.Text = "5";
 			//
 			//TextBox2
 			//
-			this.TextBox2.Location = (System.Drawing.Point) new System.Drawing.Point(116, 426);
+			this.TextBox2.Location = new System.Drawing.Point(116, 426);
 			this.TextBox2.Name = "TextBox2";
-			this.TextBox2.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox2.Size = new System.Drawing.Size(100, 20);
 			this.TextBox2.TabIndex = 5;
 			this.TextBox2.Text = "1";
 			//
 			//Label1
 			//
 			this.Label1.AutoSize = true;
-			this.Label1.Location = (System.Drawing.Point) new System.Drawing.Point(12, 403);
+			this.Label1.Location = new System.Drawing.Point(12, 403);
 			this.Label1.Name = "Label1";
-			this.Label1.Size = (System.Drawing.Size) new System.Drawing.Size(100, 13);
+			this.Label1.Size = new System.Drawing.Size(100, 13);
 			this.Label1.TabIndex = 6;
 			this.Label1.Text = "Средняя скорость";
 			//
 			//Label2
 			//
 			this.Label2.AutoSize = true;
-			this.Label2.Location = (System.Drawing.Point) new System.Drawing.Point(12, 433);
+			this.Label2.Location = new System.Drawing.Point(12, 433);
 			this.Label2.Name = "Label2";
-			this.Label2.Size = (System.Drawing.Size) new System.Drawing.Size(94, 13);
+			this.Label2.Size = new System.Drawing.Size(94, 13);
 			this.Label2.TabIndex = 7;
 			this.Label2.Text = "Масса молекулы";
 			//
 			//TextBox3
 			//
-			this.TextBox3.Location = (System.Drawing.Point) new System.Drawing.Point(116, 457);
+			this.TextBox3.Location = new System.Drawing.Point(116, 457);
 			this.TextBox3.Name = "TextBox3";
-			this.TextBox3.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox3.Size = new System.Drawing.Size(100, 20);
 			this.TextBox3.TabIndex = 8;
 			this.TextBox3.Text = "3";
 			//
 			//Label3
 			//
 			this.Label3.AutoSize = true;
-			this.Label3.Location = (System.Drawing.Point) new System.Drawing.Point(12, 460);
+			this.Label3.Location = new System.Drawing.Point(12, 460);
 			this.Label3.Name = "Label3";
-			this.Label3.Size = (System.Drawing.Size) new System.Drawing.Size(43, 13);
+			this.Label3.Size = new System.Drawing.Size(43, 13);
 			this.Label3.TabIndex = 9;
 			this.Label3.Text = "Радиус";
 			//
 			//TextBox4
 			//
-			this.TextBox4.Location = (System.Drawing.Point) new System.Drawing.Point(10, 309);
+			this.TextBox4.Location = new System.Drawing.Point(10, 309);
 			this.TextBox4.Name = "TextBox4";
-			this.TextBox4.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox4.Size = new System.Drawing.Size(100, 20);
 			this.TextBox4.TabIndex = 10;
 			//
 			//TextBox5
 			//
-			this.TextBox5.Location = (System.Drawing.Point) new System.Drawing.Point(116, 309);
+			this.TextBox5.Location = new System.Drawing.Point(116, 309);
 			this.TextBox5.Name = "TextBox5";
-			this.TextBox5.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox5.Size = new System.Drawing.Size(100, 20);
 			this.TextBox5.TabIndex = 11;
 			//
 			//Label4
 			//
 			this.Label4.AutoSize = true;
-			this.Label4.Location = (System.Drawing.Point) new System.Drawing.Point(113, 292);
+			this.Label4.Location = new System.Drawing.Point(113, 292);
 			this.Label4.Name = "Label4";
-			this.Label4.Size = (System.Drawing.Size) new System.Drawing.Size(80, 13);
+			this.Label4.Size = new System.Drawing.Size(80, 13);
 			this.Label4.TabIndex = 12;
 			this.Label4.Text = "Перемещение";
 			//
 			//Label5
 			//
 			this.Label5.AutoSize = true;
-			this.Label5.Location = (System.Drawing.Point) new System.Drawing.Point(9, 292);
+			this.Label5.Location = new System.Drawing.Point(9, 292);
 			this.Label5.Name = "Label5";
-			this.Label5.Size = (System.Drawing.Size) new System.Drawing.Size(72, 13);
+			this.Label5.Size = new System.Drawing.Size(72, 13);
 			this.Label5.TabIndex = 13;
 			this.Label5.Text = "Полный путь";
 			//
 			//TextBox6
 			//
-			this.TextBox6.Location = (System.Drawing.Point) new System.Drawing.Point(10, 358);
+			this.TextBox6.Location = new System.Drawing.Point(10, 358);
 			this.TextBox6.Name = "TextBox6";
-			this.TextBox6.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox6.Size = new System.Drawing.Size(100, 20);
 			this.TextBox6.TabIndex = 14;
 			this.TextBox6.Text = "100";
 			//
 			//Label7
 			//
 			this.Label7.AutoSize = true;
-			this.Label7.Location = (System.Drawing.Point) new System.Drawing.Point(12, 342);
+			this.Label7.Location = new System.Drawing.Point(12, 342);
 			this.Label7.Name = "Label7";
-			this.Label7.Size = (System.Drawing.Size) new System.Drawing.Size(28, 13);
+			this.Label7.Size = new System.Drawing.Size(28, 13);
 			this.Label7.TabIndex = 16;
 			this.Label7.Text = "imax";
 			//
 			//Button4
 			//
-			this.Button4.Location = (System.Drawing.Point) new System.Drawing.Point(12, 190);
+			this.Button4.Location = new System.Drawing.Point(12, 190);
 			this.Button4.Name = "Button4";
-			this.Button4.Size = (System.Drawing.Size) new System.Drawing.Size(204, 23);
+			this.Button4.Size = new System.Drawing.Size(204, 23);
 			this.Button4.TabIndex = 17;
 			this.Button4.Text = "Анимация во времени";
 			this.Button4.UseVisualStyleBackColor = true;
@@ -211,18 +211,18 @@ namespace броуновское_движение
 			//
 			//Button5
 			//
-			this.Button5.Location = (System.Drawing.Point) new System.Drawing.Point(15, 130);
+			this.Button5.Location = new System.Drawing.Point(15, 130);
 			this.Button5.Name = "Button5";
-			this.Button5.Size = (System.Drawing.Size) new System.Drawing.Size(91, 38);
+			this.Button5.Size = new System.Drawing.Size(91, 38);
 			this.Button5.TabIndex = 18;
 			this.Button5.Text = "Отключить таймер";
 			this.Button5.UseVisualStyleBackColor = true;
 			//
 			//Button6
 			//
-			this.Button6.Location = (System.Drawing.Point) new System.Drawing.Point(127, 130);
+			this.Button6.Location = new System.Drawing.Point(127, 130);
 			this.Button6.Name = "Button6";
-			this.Button6.Size = (System.Drawing.Size) new System.Drawing.Size(89, 38);
+			this.Button6.Size = new System.Drawing.Size(89, 38);
 			this.Button6.TabIndex = 19;
 			this.Button6.Text = "Включить таймер";
 			this.Button6.UseVisualStyleBackColor = true;
@@ -230,25 +230,25 @@ namespace броуновское_движение
 			//Label6
 			//
 			this.Label6.AutoSize = true;
-			this.Label6.Location = (System.Drawing.Point) new System.Drawing.Point(3, 492);
+			this.Label6.Location = new System.Drawing.Point(3, 492);
 			this.Label6.Name = "Label6";
-			this.Label6.Size = (System.Drawing.Size) new System.Drawing.Size(103, 13);
+			this.Label6.Size = new System.Drawing.Size(103, 13);
 			this.Label6.TabIndex = 20;
 			this.Label6.Text = "Количество частиц";
 			//
 			//TextBox7
 			//
-			this.TextBox7.Location = (System.Drawing.Point) new System.Drawing.Point(116, 489);
+			this.TextBox7.Location = new System.Drawing.Point(116, 489);
 			this.TextBox7.Name = "TextBox7";
-			this.TextBox7.Size = (System.Drawing.Size) new System.Drawing.Size(100, 20);
+			this.TextBox7.Size = new System.Drawing.Size(100, 20);
 			this.TextBox7.TabIndex = 21;
 			this.TextBox7.Text = "10000";
 			//
 			//Form1
 			//
-			this.AutoScaleDimensions = (System.Drawing.SizeF) new System.Drawing.SizeF(6.0f, 13.0f);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 13.0f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = (System.Drawing.Size) new System.Drawing.Size(1017, 654);
+			this.ClientSize = new System.Drawing.Size(1017, 654);
 			this.Controls.Add(this.TextBox7);
 			this.Controls.Add(this.Label6);
 			this.Controls.Add(this.Button6);
